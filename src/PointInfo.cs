@@ -1,0 +1,12 @@
+namespace Ixdalin.RSC.CertificatesV1
+{
+    /// <summary>
+    /// With no equality override, two instances compare by reference, not Number.
+    /// </summary>
+    public class PointInfo
+    {
+        public int Number { get; set; }
+        public string Text { get; set; }
+        public int AreaNumber { get; set; }
+    }
+}
