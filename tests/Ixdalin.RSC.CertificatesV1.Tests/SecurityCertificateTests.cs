@@ -41,6 +41,10 @@ namespace Ixdalin.RSC.CertificatesV1.Tests
             Assert.Null(cert.PanelUsers);
             Assert.Equal(2, SecurityCertificate.Version);
             Assert.Equal("REMOTE_CONTROL", SecurityCertificate.ApplicationId);
+
+            // All its strings are null: two nulls compare equal and hash alike.
+            Assert.True(cert.Equals(new SecurityCertificate()));
+            Assert.Equal(cert.GetHashCode(), new SecurityCertificate().GetHashCode());
         }
 
         [Fact]
@@ -93,11 +97,6 @@ namespace Ixdalin.RSC.CertificatesV1.Tests
             property.SetValue(b, changed);
             Assert.False(a.Equals(b));
             Assert.NotEqual(a.GetHashCode(), b.GetHashCode());
-
-            property.SetValue(a, property.PropertyType == typeof(string) ? null : changed);
-            property.SetValue(b, property.PropertyType == typeof(string) ? null : changed);
-            Assert.True(a.Equals(b));
-            Assert.Equal(a.GetHashCode(), b.GetHashCode());
         }
 
         [Fact]
